@@ -135,6 +135,13 @@ namespace System.Windows
             }
         }
 
+        // The host page's script calling a method of the object that the app registered under scriptKey.
+        public void CallScriptable(string scriptKey, string method, params object[] args)
+        {
+            object target = Browser.HtmlPage.ScriptableObjects[scriptKey];
+            Do(() => target.GetType().GetMethod(method).Invoke(target, args));
+        }
+
         public override void Post(SendOrPostCallback d, object state)
         {
             dispatcher.Add(() => d(state));
@@ -177,6 +184,68 @@ namespace System.Windows.Controls
         public override string ToString()
         {
             return string.Join(Environment.NewLine, Children);
+        }
+    }
+}
+
+namespace System.Windows.Browser
+{
+    [AttributeUsage(AttributeTargets.Class)]
+    public sealed class ScriptableTypeAttribute : Attribute
+    {
+    }
+
+    [AttributeUsage(AttributeTargets.Method)]
+    public sealed class ScriptableMemberAttribute : Attribute
+    {
+    }
+
+    // An object of the host page's script: a function when made from one, else an object with properties.
+    public class ScriptObject
+    {
+        readonly Dictionary<string, object> properties = new Dictionary<string, object>();
+        readonly Func<object[], object> function;
+
+        public ScriptObject()
+        {
+        }
+
+        public ScriptObject(Func<object[], object> function)
+        {
+            this.function = function;
+        }
+
+        public object GetProperty(string name)
+        {
+            properties.TryGetValue(name, out var value);
+            return value;
+        }
+
+        public void SetProperty(string name, object value)
+        {
+            properties[name] = value;
+        }
+
+        public object InvokeSelf(params object[] args)
+        {
+            return function(args);
+        }
+    }
+
+    public class HtmlWindow : ScriptObject
+    {
+    }
+
+    public static class HtmlPage
+    {
+        internal static readonly Dictionary<string, object> ScriptableObjects = new Dictionary<string, object>();
+
+        // The host page's window, on which its script functions are properties.
+        public static HtmlWindow Window { get; } = new HtmlWindow();
+
+        public static void RegisterScriptableObject(string scriptKey, object instance)
+        {
+            ScriptableObjects[scriptKey] = instance;
         }
     }
 }

@@ -1,0 +1,17 @@
+using System.Windows;
+
+namespace Upload
+{
+    public partial class App : Application
+    {
+        public App()
+        {
+            this.Startup += this.Application_Startup;
+        }
+
+        private void Application_Startup(object sender, StartupEventArgs e)
+        {
+            this.RootVisual = new Page(Page.Deserialize<UploadConfig>(e.InitParams["UploadConfig"]));
+        }
+    }
+}
