@@ -50,7 +50,7 @@ namespace RadSilverlightAspnetDemo
             var dataSource = query.EndExecute(asyncResult).ToList();
             this.chart1.ItemsSource = dataSource;
 
-            var tickPointsCollection = ((Axis)this.chart1.DefaultView.ChartArea.AxisX).TickPoints;
+            var tickPointsCollection = this.chart1.DefaultView.ChartArea.AxisX.TickPoints;
             for (int i = 0; i < tickPointsCollection.Count; i++)
             {
                 TickPoint item = tickPointsCollection[i];

@@ -96,7 +96,7 @@ namespace Upload
         {
             if (!string.IsNullOrEmpty(functionName))
             {
-                var function = (ScriptObject)((ScriptObject)HtmlPage.Window).GetProperty(functionName);
+                var function = (ScriptObject)HtmlPage.Window.GetProperty(functionName);
 
                 if (args != null)
                 {
